@@ -24,9 +24,9 @@ internal partial class Module1 {
 	/// an empty list, and the size field holds the capacity in entries.
 	/// </summary>
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+	internal static unsafe System.IntPtr* __onexitbegin_app_domain;
 	[System.Runtime.CompilerServices.FixedAddressValueType]
-	internal static unsafe delegate*<void>* __onexitend_app_domain;
+	internal static unsafe System.IntPtr* __onexitend_app_domain;
 	[System.Runtime.CompilerServices.FixedAddressValueType]
 	internal static unsafe void* ModuleCookie;
 	/// <summary>
@@ -79,37 +79,7 @@ internal partial class Module1 {
 	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public extern unsafe static StandardTypes.NativeResource* InitString(StandardTypes.NativeResource* @this);
-
-	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[System.Security.SuppressUnmanagedCodeSecurity]
-	public extern unsafe static StandardTypes.NativeResource* AssignCString(StandardTypes.NativeResource* @this, sbyte* _Right);
-
-	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[System.Security.SuppressUnmanagedCodeSecurity]
-	public extern unsafe static StandardTypes.NativeResource* AssignString(StandardTypes.NativeResource* @this, StandardTypes.NativeResource* _Right);
-
-	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[System.Security.SuppressUnmanagedCodeSecurity]
-	public extern unsafe static void DestroyString(StandardTypes.NativeResource* @this);
-
-	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[System.Security.SuppressUnmanagedCodeSecurity]
-	public extern unsafe static StandardTypes.NativeResource* AppendString(StandardTypes.NativeResource* @this, StandardTypes.NativeResource* _Right);
-
-	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[System.Security.SuppressUnmanagedCodeSecurity]
 	public extern unsafe static StandardTypes.NativeResource* AppendCString(StandardTypes.NativeResource* @this, sbyte* _Right);
-
-	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[System.Security.SuppressUnmanagedCodeSecurity]
-	public extern unsafe static sbyte* GetCString(StandardTypes.NativeResource* @this);
 
 	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -163,16 +133,6 @@ internal partial class Module1 {
 	[System.Security.SuppressUnmanagedCodeSecurity]
 	public extern unsafe static sbyte ReadChar(StandardTypes.StreamBuffer* @this);
 
-	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[System.Security.SuppressUnmanagedCodeSecurity]
-	public extern unsafe static void SwapStrings(StandardTypes.NativeResource* left, StandardTypes.NativeResource* right);
-
-	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[System.Security.SuppressUnmanagedCodeSecurity]
-	public extern unsafe static void* Allocate(uint param1);
-
 	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
@@ -196,22 +156,12 @@ internal partial class Module1 {
 	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public extern unsafe static void delete(void* ptr);
-
-	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[System.Security.SuppressUnmanagedCodeSecurity]
 	public extern unsafe static int __CxxExceptionFilter(void* ppExcPtr, void* pExcType, int catchPtrTypes, void* frameType);
 
 	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
 	public extern unsafe static void ReleaseNative(void* ptr);
-
-	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[System.Security.SuppressUnmanagedCodeSecurity]
-	public extern static void _invalid_parameter_noinfo();
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
@@ -295,22 +245,12 @@ internal partial class Module1 {
 	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public extern static double AbsDouble2(double param0);
-
-	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[System.Security.SuppressUnmanagedCodeSecurity]
 	public extern unsafe static double ParseDouble(sbyte* param0);
 
 	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
 	public extern unsafe static uint wcstombs(sbyte* param0, ushort* param1, uint param2);
-
-	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[System.Security.SuppressUnmanagedCodeSecurity]
-	public extern static int clock();
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
@@ -329,11 +269,6 @@ internal partial class Module1 {
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
 	public extern unsafe static void* AllocateBlock(uint size);
-
-	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[System.Security.SuppressUnmanagedCodeSecurity]
-	public extern static int AbsInt(int param0);
 
 	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -354,18 +289,6 @@ internal partial class Module1 {
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
 	public extern unsafe static StandardTypes.NativeResource* AssignStringBuffer(StandardTypes.StringBuffer* @this, StandardTypes.NativeResource* _Str);
-
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-	[System.Security.SuppressUnmanagedCodeSecurity]
-	public extern unsafe static int SNI_DoProberCommand(sbyte* command, sbyte* response);
-
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-	[System.Security.SuppressUnmanagedCodeSecurity]
-	public extern unsafe static SctPixelRod.BaseException* ThrowPixelRodError(SctPixelRod.BaseException* @this, StandardTypes.NativeResource* _Argformat);
-
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-	[System.Security.SuppressUnmanagedCodeSecurity]
-	public extern unsafe static int SNI_Connect(sbyte* IPAddress, int IPPort, sbyte* ProberType, int should_wait);
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
@@ -402,11 +325,6 @@ internal partial class Module1 {
 	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public extern static void LogError(string message, System.Exception innerException);
-
-	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[System.Security.SuppressUnmanagedCodeSecurity]
 	public extern static void LogMessage(string message);
 
 	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
@@ -417,37 +335,12 @@ internal partial class Module1 {
 	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
-	public extern static void ChainException(System.Exception originalException, System.Exception suppressedException);
-
-	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[System.Security.SuppressUnmanagedCodeSecurity]
-	public extern static void RegisterUnloadHandler(System.EventHandler invocationList);
-
-	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[System.Security.SuppressUnmanagedCodeSecurity]
-	public extern static void _cexit();
-
-	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[System.Security.SuppressUnmanagedCodeSecurity]
 	public extern unsafe static int __FrameUnwindFilter(_EXCEPTION_POINTERS* param0);
 
 	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[System.Security.SuppressUnmanagedCodeSecurity]
 	public extern static void terminate();
-
-	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[System.Security.SuppressUnmanagedCodeSecurity]
-	public extern unsafe static void* _encode_pointer(void* ptr);
-
-	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[System.Security.SuppressUnmanagedCodeSecurity]
-	public extern unsafe static void* _decode_pointer(void* ptr);
 
 	[System.Runtime.InteropServices.DllImport("/pdbpath:obj\\Release\\STcontrol.lib.pdb", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "/pdbpath:obj\\Release\\STcontrol.lib.pdb", SetLastError = true)]
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -1863,7 +1756,7 @@ internal partial class Module1 {
 	internal static bool HasModuleCookie()
 	{
 		int num;
-		if (GetModuleCookie() == null)
+		if (GetModuleCookieObject() == null)
 		{
 			num = 0;
 		}
@@ -1925,7 +1818,7 @@ internal partial class Module1 {
 			// equal to end means the list starts empty. The begin pointer is stored encoded and
 			// must go through _decode_pointer before use.
 			System.IntPtr hGlobal = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
-			ExitListBegin = (delegate*<void>*)_encode_pointer(hGlobal.ToPointer());
+			ExitListBegin = (System.IntPtr*)_encode_pointer(hGlobal.ToPointer());
 			ExitListEnd = ExitListBegin;
 			ExitListSize = 32u;
 			// Returns 0 if the cookie could not be obtained, leaving the list pointers untouched.
@@ -1941,7 +1834,7 @@ internal partial class Module1 {
 		if (EnsureAndCheckCookie() == flag)
 		{
 			System.IntPtr hGlobal = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
-			__onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(hGlobal.ToPointer());
+			__onexitbegin_app_domain = (System.IntPtr*)_encode_pointer(hGlobal.ToPointer());
 			__onexitend_app_domain = __onexitbegin_app_domain;
 			__exit_list_size_app_domain = 32u;
 		}
@@ -1970,3 +1863,4 @@ internal partial class Module1 {
 		return (delegate*<void*>)functionPointer.ToPointer();
 	}
 }
+
