@@ -1,4 +1,4 @@
-NUGET_PACKAGES ?= $(shell dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
+NUGET_PACKAGES ?= $(shell dotnet nuget locals global-packages --list | sed -n 's/^global-packages: //p')
 
 build: stubs/modemlines.so
 	dotnet build Program.csproj
