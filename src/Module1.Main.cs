@@ -22,7 +22,7 @@ internal partial class Module1 {
 			case "LBNL":
 				RunLbnlProber();
 				return 0;
-			case "Suess":
+			case "Suess" when args.Length > 2:
 				RunSuessProber(args);
 				return 0;
 			}

@@ -43,6 +43,9 @@ internal partial class Module1 {
 		return !IsNativeStartup();
 	}
 
+	/// <summary>
+	/// This module has no initializers of its own to run in the default application domain.
+	/// </summary>
 	internal static void InitializeDefaultAppDomain()
 	{
 	}

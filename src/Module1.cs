@@ -1863,4 +1863,3 @@ internal partial class Module1 {
 		return (delegate*<void*>)functionPointer.ToPointer();
 	}
 }
-
