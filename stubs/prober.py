@@ -5,9 +5,10 @@
   prober.py Suess ADDRESS PORT  answers as the Suess control program on a TCP address and port
 
 It keeps the prober's state (position, chuck height, settings), answers each command from it,
-and prints each command with what it did. Its first line says where it listens.
+and prints each command with what it did. Its first line says where it listens. Asked to stop
+(SIGTERM), the serial stand-in first answers the commands already written to it.
 """
-import os, signal, socket, sys, tty
+import os, select, signal, socket, sys, tty
 
 state = {'X': 1520, 'Y': -340, 'Z': 0, 'T': 0, 'column': 3, 'row': 2}
 CONTACT_Z, SEPARATION_Z = 100, 50
@@ -56,10 +57,14 @@ def serve_serial(kind):
     if os.path.lexists('COM1'):
         os.remove('COM1')
     os.symlink(os.ttyname(slave), 'COM1')
+    stop, wake = os.pipe()
+    os.set_blocking(wake, False)
+    signal.set_wakeup_fd(wake)
+    signal.signal(signal.SIGTERM, lambda *_: None)
     print('%s prober stand-in on COM1 (%s)' % (kind, os.ttyname(slave)))
     try:
         pending = b''
-        while True:
+        while master in select.select([master, stop], [], [])[0]:
             pending += os.read(master, 1024)
             while ending in pending:
                 line, pending = pending.split(ending, 1)

@@ -15,13 +15,16 @@ public unsafe class ProberTests {
 		return prober;
 	}
 
+	[System.Runtime.InteropServices.DllImport("libc")]
+	static extern int kill(int pid, int signal);
+
 	/// <summary>
-	/// Stops the stand-in and returns the commands it got, in order.
+	/// Stops the stand-in (SIGTERM, so that it first answers what is written to it) and returns the commands it got, in order.
 	/// </summary>
 	static string[] StopProber(System.Diagnostics.Process prober)
 	{
-		prober.Kill();
-		System.IO.File.Delete("COM1");
+		kill(prober.Id, 15);
+		prober.WaitForExit();
 		return System.Array.ConvertAll(prober.StandardOutput.ReadToEnd().Split(new[] { '\n' }, System.StringSplitOptions.RemoveEmptyEntries), line => line.Substring(0, line.IndexOf(" -> ")));
 	}
 
