@@ -1056,14 +1056,14 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Same 28-byte stride and exact-end rule as DestroyElementRange. AppendString is called once
+	/// Same 28-byte stride and exact-end rule as DestroyElementRange. AssignString is called once
 	/// for each element with _Val.
 	/// </summary>
 	internal unsafe static void FillRangeWithValue(StandardTypes.NativeResource* _First, StandardTypes.NativeResource* _Last, StandardTypes.NativeResource* _Val)
 	{
 		while (_First != _Last)
 		{
-			AppendString(_First, _Val);
+			AssignString(_First, _Val);
 			_First = (StandardTypes.NativeResource*)((nint)_First + 28);
 		}
 	}
@@ -1211,10 +1211,10 @@ internal partial class Module1 {
 		while (flag)
 		{
 			// ReadExisting returns at once with whatever is buffered, possibly nothing, and each
-			// call replaces text. So the echo "QP D" and the X, Y, Z and T fields must all arrive
-			// within one read. There is no timeout or retry limit; the loop spins until that
-			// happens.
-			text = GetSerialPortInstance((SerialPortHandle*)((nint)@this + 124)).ReadExisting();
+			// call adds it to text, so the echo "QP D" and the X, Y, Z and T fields may arrive
+			// over several reads. There is no timeout or retry limit; the loop spins until all
+			// have arrived.
+			text += GetSerialPortInstance((SerialPortHandle*)((nint)@this + 124)).ReadExisting();
 			int num;
 			if (text.Contains("QP D") && text.Contains(" X ") && text.Contains(" Y ") && text.Contains(" Z ") && text.Contains(" T "))
 			{
@@ -1229,9 +1229,8 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Sends "MH D", waits a second, then spins until a single ReadExisting result contains "RR MH
-	/// D". Like InitAlessiPort it has no timeout, and any other output read in between is
-	/// discarded.
+	/// Sends "MH D", waits a second, then spins until the text read since contains "RR MH D",
+	/// which may arrive over several ReadExisting calls. Like InitAlessiPort it has no timeout.
 	/// </summary>
 	internal unsafe static void SendMhCommand(PixLib.AlessiLBNLPixProber* @this)
 	{
@@ -1242,7 +1241,7 @@ internal partial class Module1 {
 		WaitMilliseconds(@this, 1000u);
 		while (flag)
 		{
-			text = GetSerialPortInstance((SerialPortHandle*)((nint)@this + 124)).ReadExisting();
+			text += GetSerialPortInstance((SerialPortHandle*)((nint)@this + 124)).ReadExisting();
 			int num;
 			if (!text.Contains("RR MH D"))
 			{
@@ -1269,7 +1268,7 @@ internal partial class Module1 {
 		WaitMilliseconds(@this, 1000u);
 		while (flag)
 		{
-			text = GetSerialPortInstance((SerialPortHandle*)((nint)@this + 124)).ReadExisting();
+			text += GetSerialPortInstance((SerialPortHandle*)((nint)@this + 124)).ReadExisting();
 			int num;
 			if (!text.Contains("RR MZ D"))
 			{
@@ -1295,7 +1294,7 @@ internal partial class Module1 {
 		WaitMilliseconds(@this, 1000u);
 		while (flag)
 		{
-			text = GetSerialPortInstance((SerialPortHandle*)((nint)@this + 124)).ReadExisting();
+			text += GetSerialPortInstance((SerialPortHandle*)((nint)@this + 124)).ReadExisting();
 			int num;
 			if (!text.Contains("RR MZ D"))
 			{

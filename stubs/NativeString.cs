@@ -59,11 +59,6 @@ internal partial class Module1 {
 		return @this;
 	}
 
-	public unsafe static StandardTypes.NativeResource* AppendString(StandardTypes.NativeResource* @this, StandardTypes.NativeResource* _Right)
-	{
-		return WriteStringChars(@this, *(uint*)((nint)@this + 20), GetCString(_Right), *(uint*)((nint)_Right + 20));
-	}
-
 	public unsafe static sbyte* GetCString(StandardTypes.NativeResource* @this)
 	{
 		return (sbyte*)*(int*)((nint)@this + 4);

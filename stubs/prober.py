@@ -1,14 +1,15 @@
 #!/usr/bin/env python3
 """Stand-in for the prober hardware, for runs and tests on a machine without one.
 
-  prober.py Alessi | LBNL       answers on a pseudo-terminal linked as COM1 in this directory
-  prober.py Suess ADDRESS PORT  answers as the Suess control program on a TCP address and port
+  prober.py Alessi | LBNL [PAUSE]  answers on a pseudo-terminal linked as COM1 in this directory,
+                                   sending each answer in two halves PAUSE seconds apart (0)
+  prober.py Suess ADDRESS PORT     answers as the Suess control program on a TCP address and port
 
 It keeps the prober's state (position, chuck height, settings), answers each command from it,
 and prints each command with what it did. Its first line says where it listens. Asked to stop
 (SIGTERM), the serial stand-in first answers the commands already written to it.
 """
-import os, select, signal, socket, sys, tty
+import os, select, signal, socket, sys, time, tty
 
 state = {'X': 1520, 'Y': -340, 'Z': 0, 'T': 0, 'column': 3, 'row': 2}
 CONTACT_Z, SEPARATION_Z = 100, 50
@@ -50,7 +51,7 @@ def answer(handler, command):
     return reply
 
 
-def serve_serial(kind):
+def serve_serial(kind, pause):
     handler, ending = (alessi, b'\n') if kind == 'Alessi' else (lbnl, b'\r')
     master, slave = os.openpty()
     tty.setraw(slave)
@@ -70,7 +71,10 @@ def serve_serial(kind):
                 line, pending = pending.split(ending, 1)
                 command = line.strip(b'\r\n').decode('ascii', 'replace')
                 if command:
-                    os.write(master, answer(handler, command).encode('ascii') + ending)
+                    reply = answer(handler, command).encode('ascii') + ending
+                    os.write(master, reply[:len(reply) // 2])
+                    time.sleep(pause)
+                    os.write(master, reply[len(reply) // 2:])
     finally:
         os.remove('COM1')
 
@@ -91,6 +95,6 @@ if __name__ == '__main__':
     if sys.argv[1:2] == ['Suess']:
         serve_tcp(sys.argv[2], int(sys.argv[3]))
     elif sys.argv[1:2] in (['Alessi'], ['LBNL']):
-        serve_serial(sys.argv[1])
+        serve_serial(sys.argv[1], float((sys.argv[2:] or [0])[0]))
     else:
         sys.exit(__doc__)

@@ -96,6 +96,9 @@ public unsafe class ContainerTests {
 		Xunit.Assert.Equal((nint)first + 28, (nint)moved);
 		Xunit.Assert.Equal("a", Text(moved));
 		Xunit.Assert.Equal("b", Text((StandardTypes.NativeResource*)((nint)last - 28)));
+		Module1.FillRangeWithValue(first, last, NewString("die"));
+		Xunit.Assert.Equal("die", Text(first));
+		Xunit.Assert.Equal("die", Text((StandardTypes.NativeResource*)((nint)last - 28)));
 
 		Module1.DestroyRange(holder, first, last);
 		Module1.DestroyRange(holder, copies, (StandardTypes.NativeResource*)((nint)copies + 84));

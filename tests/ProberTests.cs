@@ -44,6 +44,11 @@ public unsafe class ProberTests {
 		string[] lines;
 		Xunit.Assert.Equal(0, StartupTests.Run(out lines, "Alessi"));
 		Xunit.Assert.Equal(new[] { "QP D", "MH D", "MZ D C", "MZ D S" }, StopProber(prober));
+
+		// Each reply now reaches the port in two halves, the second after the program's first read.
+		prober = StartProber("Alessi", "1.5");
+		Xunit.Assert.Equal(0, StartupTests.Run(out lines, "Alessi"));
+		Xunit.Assert.Equal(new[] { "QP D", "MH D", "MZ D C", "MZ D S" }, StopProber(prober));
 	}
 
 	[Xunit.Fact]
