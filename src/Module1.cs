@@ -1553,7 +1553,7 @@ internal partial class Module1 {
 	{
 		// Set before the call so that, if InitializeDefaultAppDomain throws, the text
 		// LoadLanguageSupport logs names this stage.
-		SetBvMessage((BvHandle*)@this, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		SetMessage((MessageHandle*)@this, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		InitializeDefaultAppDomain();
 	}
 
@@ -1561,7 +1561,7 @@ internal partial class Module1 {
 	internal unsafe static void RegisterUnloadEvents(RuntimeSupport.LanguageSupport* @this)
 	{
 		// Set before registering so a failure here is logged with the registration stage message.
-		SetBvMessage((BvHandle*)@this, "The C++ module failed to load during registration for the unload events.\n");
+		SetMessage((MessageHandle*)@this, "The C++ module failed to load during registration for the unload events.\n");
 		RegisterUnloadHandler(new System.EventHandler(OnAppDomainUnload));
 	}
 
@@ -1654,7 +1654,7 @@ internal partial class Module1 {
 			// InitializeLanguageSupport fails early. Later stages overwrite it with their own text
 			// (ReportAppDomainInitFailure, RegisterUnloadEvents), so the logged message names the
 			// last stage reached.
-			SetBvMessage((BvHandle*)@this, "The C++ module failed to load.\n");
+			SetMessage((MessageHandle*)@this, "The C++ module failed to load.\n");
 			System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
 			// The empty try with the work in finally is the constrained-region idiom. A finally
 			// block is not interrupted by a thread abort, so the increment and the setting of
@@ -1676,7 +1676,7 @@ internal partial class Module1 {
 				HandleUnloadException(@this, ex);
 			}
 			// Logged on every failure, whether or not the count had been taken.
-			LogError(GetBvMessage((BvHandle*)@this), ex);
+			LogError(GetMessage((MessageHandle*)@this), ex);
 		}
 		catch
 		{
@@ -1684,23 +1684,23 @@ internal partial class Module1 {
 			{
 				HandleUnloadException(@this, null);
 			}
-			LogError(GetBvMessage((BvHandle*)@this), null);
+			LogError(GetMessage((MessageHandle*)@this), null);
 		}
 	}
 
 	/// <summary>
 	/// The LanguageSupport object starts with its message handle slot, which is why it is passed on
-	/// as a BvHandle.
+	/// as a MessageHandle.
 	/// </summary>
 	internal unsafe static RuntimeSupport.LanguageSupport* CreateHandleHolder(RuntimeSupport.LanguageSupport* @this)
 	{
-		AllocateBvHandle((BvHandle*)@this);
+		AllocateMessageHandle((MessageHandle*)@this);
 		return @this;
 	}
 
 	internal unsafe static void FreeHandleHolder(RuntimeSupport.LanguageSupport* @this)
 	{
-		FreeBvHandle((BvHandle*)@this);
+		FreeMessageHandle((MessageHandle*)@this);
 	}
 
 	/// <summary>
@@ -1708,7 +1708,7 @@ internal partial class Module1 {
 	/// LoadLanguageSupport.
 	/// </summary>
 	[System.Diagnostics.DebuggerStepThrough]
-	internal unsafe static BvHandle* AllocateBvHandle(BvHandle* @this)
+	internal unsafe static MessageHandle* AllocateMessageHandle(MessageHandle* @this)
 	{
 		System.IntPtr intPtr = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(null));
 		*(int*)@this = (int)intPtr.ToPointer();
@@ -1716,7 +1716,7 @@ internal partial class Module1 {
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
-	internal unsafe static void FreeBvHandle(BvHandle* @this)
+	internal unsafe static void FreeMessageHandle(MessageHandle* @this)
 	{
 		System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)@this);
 		gCHandle.Free();
@@ -1724,14 +1724,14 @@ internal partial class Module1 {
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
-	internal unsafe static BvHandle* SetBvMessage(BvHandle* @this, string managedObject)
+	internal unsafe static MessageHandle* SetMessage(MessageHandle* @this, string managedObject)
 	{
 		System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)@this);
 		gCHandle.Target = managedObject;
 		return @this;
 	}
 
-	internal unsafe static string GetBvMessage(BvHandle* @this)
+	internal unsafe static string GetMessage(MessageHandle* @this)
 	{
 		System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)@this);
 		return (string)gCHandle.Target;

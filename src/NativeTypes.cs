@@ -186,7 +186,7 @@ namespace RuntimeSupport.Progress {
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
 [System.Runtime.CompilerServices.NativeCppClass]
-internal struct BvHandle { }
+internal struct MessageHandle { }
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 4)]
 [System.Runtime.CompilerServices.NativeCppClass]
