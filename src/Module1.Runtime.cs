@@ -57,7 +57,7 @@ internal partial class Module1 {
 	internal unsafe static void InitializeLanguageSupport(RuntimeSupport.LanguageSupport* @this)
 	{
 		ThreadState = RuntimeSupport.Progress.State.Started;
-		ReportAppDomainInitFailure(@this);
+		InitializeAppDomainStage(@this);
 		ThreadState = RuntimeSupport.Progress.State.Completed;
 		LoadState = RuntimeSupport.Progress.State.Started;
 		__native_startup_state = __enative_startup_state.__initializing;

@@ -724,7 +724,7 @@ internal partial class Module1 {
 	/// Elements are 28 bytes. Returns 0 when the pointer at offset 12 is null. Otherwise it divides
 	/// the span from offset 12 to offset 20 by 28, so 84 bytes gives 3.
 	/// </summary>
-	internal unsafe static uint GetElementCount(StandardTypes.VectorHolder* @this)
+	internal unsafe static uint GetCapacityCount(StandardTypes.VectorHolder* @this)
 	{
 		int num;
 		if (*(int*)((nint)@this + 12) == 0)
@@ -740,10 +740,10 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Binds the new iterator at the pointer held at offset 16, while CreateReverseIterator binds
+	/// Binds the new iterator at the pointer held at offset 16, while CreateBeginIterator binds
 	/// at offset 12. Both pass the holder as the container.
 	/// </summary>
-	internal unsafe static StandardTypes.VectorIterator* CreateIterator(StandardTypes.VectorHolder* @this, StandardTypes.VectorIterator* _Ret)
+	internal unsafe static StandardTypes.VectorIterator* CreateEndIterator(StandardTypes.VectorHolder* @this, StandardTypes.VectorIterator* _Ret)
 	{
 		InitIterator(_Ret, (StandardTypes.NativeResource*)*(int*)((nint)@this + 16), (StandardTypes._Container_base_aux*)@this);
 		StandardTypes.VectorIterator* result = _Ret;
@@ -754,7 +754,7 @@ internal partial class Module1 {
 	/// Uses the span from offset 12 to offset 16 with no null check. In an empty holder both are
 	/// zero, giving 0.
 	/// </summary>
-	internal unsafe static uint GetCapacityCount(StandardTypes.VectorHolder* @this)
+	internal unsafe static uint GetElementCount(StandardTypes.VectorHolder* @this)
 	{
 		uint result = (uint)((*(int*)((nint)@this + 16) - *(int*)((nint)@this + 12)) / 28);
 		return result;
@@ -830,7 +830,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal unsafe static StandardTypes.VectorIterator* CreateReverseIterator(StandardTypes.VectorHolder* @this, StandardTypes.VectorIterator* _Ret)
+	internal unsafe static StandardTypes.VectorIterator* CreateBeginIterator(StandardTypes.VectorHolder* @this, StandardTypes.VectorIterator* _Ret)
 	{
 		InitIterator(_Ret, (StandardTypes.NativeResource*)*(int*)((nint)@this + 12), (StandardTypes._Container_base_aux*)@this);
 		StandardTypes.VectorIterator* result = _Ret;
@@ -1549,7 +1549,7 @@ internal partial class Module1 {
 		ThreadState = RuntimeSupport.Progress.State.Uninitialized;
 	}
 
-	internal unsafe static void ReportAppDomainInitFailure(RuntimeSupport.LanguageSupport* @this)
+	internal unsafe static void InitializeAppDomainStage(RuntimeSupport.LanguageSupport* @this)
 	{
 		// Set before the call so that, if InitializeDefaultAppDomain throws, the text
 		// LoadLanguageSupport logs names this stage.
@@ -1652,7 +1652,7 @@ internal partial class Module1 {
 		{
 			// The message is stored before any work so LogError has text if
 			// InitializeLanguageSupport fails early. Later stages overwrite it with their own text
-			// (ReportAppDomainInitFailure, RegisterUnloadEvents), so the logged message names the
+			// (InitializeAppDomainStage, RegisterUnloadEvents), so the logged message names the
 			// last stage reached.
 			SetMessage((MessageHandle*)@this, "The C++ module failed to load.\n");
 			System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();

@@ -74,8 +74,8 @@ public unsafe class ContainerTests {
 		StandardTypes.NativeResource* last = Module1.FillRange(holder, first, 3u, NewString("die"));
 		Xunit.Assert.Equal((nint)first + 84, (nint)last);
 		*(int*)((nint)holder + 16) = (int)last;
-		Xunit.Assert.Equal(3u, Module1.GetElementCount(holder));
 		Xunit.Assert.Equal(3u, Module1.GetCapacityCount(holder));
+		Xunit.Assert.Equal(3u, Module1.GetElementCount(holder));
 		Xunit.Assert.Equal("die", Text((StandardTypes.NativeResource*)((nint)first + 56)));
 
 		StandardTypes.NativeResource* copies = Module1.AllocElementArray(null, 3u);
@@ -84,8 +84,8 @@ public unsafe class ContainerTests {
 		Xunit.Assert.NotEqual((nint)Module1.GetCString(first), (nint)Module1.GetCString(copies));
 
 		StandardTypes.VectorIterator end, begin;
-		Module1.CreateIterator(holder, &end);
-		Module1.CreateReverseIterator(holder, &begin);
+		Module1.CreateEndIterator(holder, &end);
+		Module1.CreateBeginIterator(holder, &begin);
 		Xunit.Assert.Equal(3, Module1.IteratorDistance((StandardTypes.VectorIteratorBase*)&end, (StandardTypes.VectorIteratorBase*)&begin));
 		Module1.AdvanceIterator((StandardTypes.VectorIteratorBase*)&end, -2);
 		Xunit.Assert.Equal(1, Module1.IteratorDistance((StandardTypes.VectorIteratorBase*)&end, (StandardTypes.VectorIteratorBase*)&begin));
@@ -114,8 +114,8 @@ public unsafe class ContainerTests {
 		StandardTypes.VectorIterator* end = (StandardTypes.VectorIterator*)Module1.Allocate(8u);
 		StandardTypes.VectorIterator* begin = (StandardTypes.VectorIterator*)Module1.Allocate(8u);
 		StandardTypes.VectorIterator* unbound = (StandardTypes.VectorIterator*)Module1.Allocate(8u);
-		Module1.CreateIterator(holder, end);
-		Module1.CreateReverseIterator(holder, begin);
+		Module1.CreateEndIterator(holder, end);
+		Module1.CreateBeginIterator(holder, begin);
 		Xunit.Assert.Throws<System.ArgumentException>(() => Module1.AdvanceIterator((StandardTypes.VectorIteratorBase*)end, 1));
 		Xunit.Assert.Throws<System.ArgumentException>(() => Module1.AdvanceIterator((StandardTypes.VectorIteratorBase*)begin, -1));
 		Xunit.Assert.Throws<System.ArgumentException>(() => Module1.AdvanceIterator((StandardTypes.VectorIteratorBase*)unbound, 0));
