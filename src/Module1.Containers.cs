@@ -2,25 +2,25 @@ internal partial class Module1 {
 	/// <summary>
 	/// The second argument only selects the element type, as a null pointer of it would.
 	/// </summary>
-	internal unsafe static PixLib.ConfGroup** AllocateConfGroups(uint _Count, int __unnamed001)
+	internal unsafe static PixLib.ConfGroup** AllocateConfGroups(uint _Count, int _Type)
 	{
 		PixLib.ConfGroup** result = (PixLib.ConfGroup**)Allocate(_Count * 4);
 		return result;
 	}
 
-	internal unsafe static PixLib.Config** AllocateConfigs(uint _Count, int __unnamed001)
+	internal unsafe static PixLib.Config** AllocateConfigs(uint _Count, int _Type)
 	{
 		PixLib.Config** result = (PixLib.Config**)Allocate(_Count * 4);
 		return result;
 	}
 
-	internal unsafe static StandardTypes._Aux_cont* AllocateAuxConts(uint _Count, int __unnamed001)
+	internal unsafe static StandardTypes._Aux_cont* AllocateAuxConts(uint _Count, int _Type)
 	{
 		StandardTypes._Aux_cont* result = (StandardTypes._Aux_cont*)Allocate(_Count * 4);
 		return result;
 	}
 
-	internal unsafe static StandardTypes.NativeResource* AllocateElements(uint _Count, int __unnamed001)
+	internal unsafe static StandardTypes.NativeResource* AllocateElements(uint _Count, int _Type)
 	{
 		StandardTypes.NativeResource* result = (StandardTypes.NativeResource*)Allocate(_Count * 28);
 		return result;

@@ -351,7 +351,7 @@ internal partial class Module1 {
 	/// Allocates nothing. It returns _Where unchanged and ignores the size. The two-argument delete
 	/// below matches it and does nothing, because the memory belongs to the caller.
 	/// </summary>
-	internal unsafe static void* PlacementNew(uint __unnamed000, void* _Where)
+	internal unsafe static void* PlacementNew(uint _Size, void* _Where)
 	{
 		void* ptr = _Where;
 		return ptr;
@@ -781,7 +781,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal unsafe static void FreeAuxBlock(StandardTypes.AuxAllocator* @this, StandardTypes._Aux_cont* _Ptr, uint __unnamed001)
+	internal unsafe static void FreeAuxBlock(StandardTypes.AuxAllocator* @this, StandardTypes._Aux_cont* _Ptr, uint _Count)
 	{
 		delete(_Ptr);
 	}
@@ -797,7 +797,7 @@ internal partial class Module1 {
 		DestroyConfGroupRange(_First, _Last, (StandardTypes.NativeHandle*)((nint)@this + 8));
 	}
 
-	internal unsafe static void FreeConfGroupArray(StandardTypes.NativeHandle* @this, PixLib.ConfGroup** _Ptr, uint __unnamed001)
+	internal unsafe static void FreeConfGroupArray(StandardTypes.NativeHandle* @this, PixLib.ConfGroup** _Ptr, uint _Count)
 	{
 		delete(_Ptr);
 	}
@@ -819,7 +819,7 @@ internal partial class Module1 {
 		DestroyConfigRange(_First, _Last, (StandardTypes.NativeToken*)((nint)@this + 8));
 	}
 
-	internal unsafe static void FreeConfigArray(StandardTypes.NativeToken* @this, PixLib.Config** _Ptr, uint __unnamed001)
+	internal unsafe static void FreeConfigArray(StandardTypes.NativeToken* @this, PixLib.Config** _Ptr, uint _Count)
 	{
 		delete(_Ptr);
 	}
@@ -859,7 +859,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal unsafe static void FreeElementArray(StandardTypes.ElementAllocator* @this, StandardTypes.NativeResource* _Ptr, uint __unnamed001)
+	internal unsafe static void FreeElementArray(StandardTypes.ElementAllocator* @this, StandardTypes.NativeResource* _Ptr, uint _Count)
 	{
 		delete(_Ptr);
 	}
@@ -1032,7 +1032,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal unsafe static void DestroyConfGroupRange(PixLib.ConfGroup** _First, PixLib.ConfGroup** _Last, StandardTypes.NativeHandle* _Al, StandardTypes._Scalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void DestroyConfGroupRange(PixLib.ConfGroup** _First, PixLib.ConfGroup** _Last, StandardTypes.NativeHandle* _Al, StandardTypes._Scalar_ptr_iterator_tag _Tag)
 	{
 	}
 
@@ -1043,7 +1043,7 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal unsafe static void DestroyConfigRange(PixLib.Config** _First, PixLib.Config** _Last, StandardTypes.NativeToken* _Al, StandardTypes._Scalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void DestroyConfigRange(PixLib.Config** _First, PixLib.Config** _Last, StandardTypes.NativeToken* _Al, StandardTypes._Scalar_ptr_iterator_tag _Tag)
 	{
 	}
 
@@ -1074,7 +1074,7 @@ internal partial class Module1 {
 		return result2;
 	}
 
-	internal unsafe static StandardTypes._Swap_move_tag SelectSwapMoveTag(StandardTypes.NativeResource** __unnamed002)
+	internal unsafe static StandardTypes._Swap_move_tag SelectSwapMoveTag(StandardTypes.NativeResource** _It)
 	{
 		StandardTypes._Swap_move_tag result, __unnamed = default(StandardTypes._Swap_move_tag);
 		result = __unnamed;
@@ -1085,7 +1085,7 @@ internal partial class Module1 {
 	/// Steps in 28-byte elements and stops only when _First equals _Last exactly, so the distance
 	/// must be a whole number of elements.
 	/// </summary>
-	internal unsafe static void DestroyElementRange(StandardTypes.NativeResource* _First, StandardTypes.NativeResource* _Last, StandardTypes.ElementAllocator* _Al, StandardTypes._Nonscalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void DestroyElementRange(StandardTypes.NativeResource* _First, StandardTypes.NativeResource* _Last, StandardTypes.ElementAllocator* _Al, StandardTypes._Nonscalar_ptr_iterator_tag _Tag)
 	{
 		while (_First != _Last)
 		{
@@ -1094,17 +1094,17 @@ internal partial class Module1 {
 		}
 	}
 
-	internal unsafe static void ConstructElement(StandardTypes.ElementAllocator* @__that, StandardTypes.NativeResource* _Ptr, StandardTypes.NativeResource* _Val)
+	internal unsafe static void ConstructElement(StandardTypes.ElementAllocator* _Al, StandardTypes.NativeResource* _Ptr, StandardTypes.NativeResource* _Val)
 	{
 		ConstructString(_Ptr, _Val);
 	}
 
-	internal unsafe static void DestroyElement(StandardTypes.ElementAllocator* this____that, StandardTypes.NativeResource* _Ptr)
+	internal unsafe static void DestroyElement(StandardTypes.ElementAllocator* _Al, StandardTypes.NativeResource* _Ptr)
 	{
 		DestroyElementPtr(_Ptr);
 	}
 
-	internal unsafe static StandardTypes.NativeResource* UncheckedBaseTagged(StandardTypes.NativeResource** _It, StandardTypes._Unchanged_checked_iterator_base_type_tag __unnamed001)
+	internal unsafe static StandardTypes.NativeResource* UncheckedBaseTagged(StandardTypes.NativeResource** _It, StandardTypes._Unchanged_checked_iterator_base_type_tag _Tag)
 	{
 		StandardTypes.NativeResource* result = (StandardTypes.NativeResource*)*(int*)_It;
 		return result;
@@ -1116,7 +1116,7 @@ internal partial class Module1 {
 	/// source range ends up holding the old destination contents. Returns the new start of the
 	/// destination. For example, 2 elements with destination end D return D - 56.
 	/// </summary>
-	internal unsafe static StandardTypes.NativeResource* MoveBackward(StandardTypes.NativeResource* _First, StandardTypes.NativeResource* _Last, StandardTypes.NativeResource* _Dest, StandardTypes.forward_iterator_tag __unnamed003, StandardTypes._Swap_move_tag __unnamed004, StandardTypes._Range_checked_iterator_tag __unnamed005)
+	internal unsafe static StandardTypes.NativeResource* MoveBackward(StandardTypes.NativeResource* _First, StandardTypes.NativeResource* _Last, StandardTypes.NativeResource* _Dest, StandardTypes.forward_iterator_tag _Category, StandardTypes._Swap_move_tag _MoveTag, StandardTypes._Range_checked_iterator_tag _CheckedTag)
 	{
 		while (_First != _Last)
 		{
@@ -1128,23 +1128,23 @@ internal partial class Module1 {
 		return result;
 	}
 
-	internal unsafe static void DestroyElementPtr(StandardTypes.NativeResource* @__this)
+	internal unsafe static void DestroyElementPtr(StandardTypes.NativeResource* @this)
 	{
-		FreeElement(@__this, 0);
+		FreeElement(@this, 0);
 	}
 
 	/// <summary>
 	/// Same flag rule as DeleteConfig. DestroyElementPtr passes 0, so elements are destroyed in
 	/// place and their storage is left to the array that owns it.
 	/// </summary>
-	internal unsafe static void* FreeElement(StandardTypes.NativeResource* @__this, uint __flags)
+	internal unsafe static void* FreeElement(StandardTypes.NativeResource* @this, uint __flags)
 	{
-		DestroyString(@__this);
+		DestroyString(@this);
 		if ((__flags & 1) != 0)
 		{
-			delete(@__this);
+			delete(@this);
 		}
-		void* result = @__this;
+		void* result = @this;
 		return result;
 	}
 

@@ -18,9 +18,9 @@ internal partial class Module1 {
 		return (int)(System.DateTime.Now - ProcessStartTime).TotalMilliseconds;
 	}
 
-	public static int AbsInt(int param0)
+	public static int AbsInt(int _X)
 	{
-		return param0 < 0 ? -param0 : param0;
+		return _X < 0 ? -_X : _X;
 	}
 
 	public static double AbsDouble2(double param0)

@@ -16,9 +16,9 @@ internal partial class Module1 {
 	/// </summary>
 	internal static long NextBlockHint = 0x10000000L;
 
-	public unsafe static void* Allocate(uint param1)
+	public unsafe static void* Allocate(uint size)
 	{
-		nuint length = (nuint)param1 + 16;
+		nuint length = (nuint)size + 16;
 		long step = ((long)length + System.Environment.SystemPageSize - 1) / System.Environment.SystemPageSize * System.Environment.SystemPageSize;
 		for (long tried = 0; tried < 0x70000000L; tried += step)
 		{
