@@ -1160,7 +1160,7 @@ internal partial class Module1 {
 
 	internal static double AbsDouble(double _X)
 	{
-		double result = AbsDouble2(_X);
+		double result = System.Math.Abs(_X);
 		return result;
 	}
 
@@ -1426,11 +1426,11 @@ internal partial class Module1 {
 			// which leaves this method. Lines other than "OK" are skipped.
 			text = GetSerialPortInstance((SerialPortHandle*)((nint)@this + 104)).ReadLine();
 			byte b2;
-			// string.Compare returns 0 only for equal text, and AbsInt makes a negative result
+			// string.Compare returns 0 only for equal text, and Math.Abs makes a negative result
 			// positive, so any difference keeps the loop going. The comparison is
 			// culture-sensitive and case-sensitive, and a trailing space or stray line feed makes
 			// a line differ from "OK".
-			if (AbsInt(string.Compare(text, "OK")) != 0)
+			if (System.Math.Abs(string.Compare(text, "OK")) != 0)
 			{
 				b2 = 1;
 			}
@@ -1445,7 +1445,7 @@ internal partial class Module1 {
 		while (flag)
 		{
 			text = GetSerialPortInstance((SerialPortHandle*)((nint)@this + 104)).ReadLine();
-			if (AbsInt(string.Compare(text, "OK")) != 0)
+			if (System.Math.Abs(string.Compare(text, "OK")) != 0)
 			{
 				b = 1;
 			}

@@ -1,6 +1,6 @@
 /// <summary>
 /// Stand-in for the C runtime functions that the module calls and that are not part of .NET:
-/// the clock, abs, pointer encoding, exit flushing, the invalid-parameter handler, and the
+/// the clock, pointer encoding, exit flushing, the invalid-parameter handler, and the
 /// C++/CLI start-up library's logging, exception chaining and unload registration.
 /// </summary>
 internal partial class Module1 {
@@ -16,16 +16,6 @@ internal partial class Module1 {
 	public static int clock()
 	{
 		return (int)(System.DateTime.Now - ProcessStartTime).TotalMilliseconds;
-	}
-
-	public static int AbsInt(int _X)
-	{
-		return _X < 0 ? -_X : _X;
-	}
-
-	public static double AbsDouble2(double param0)
-	{
-		return System.Math.Abs(param0);
 	}
 
 	public unsafe static void* _encode_pointer(void* ptr)
