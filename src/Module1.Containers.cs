@@ -4,26 +4,22 @@ internal partial class Module1 {
 	/// </summary>
 	internal unsafe static PixLib.ConfGroup** AllocateConfGroups(uint _Count, int _Type)
 	{
-		PixLib.ConfGroup** result = (PixLib.ConfGroup**)Allocate(_Count * 4);
-		return result;
+		return (PixLib.ConfGroup**)Allocate(_Count * 4);
 	}
 
 	internal unsafe static PixLib.Config** AllocateConfigs(uint _Count, int _Type)
 	{
-		PixLib.Config** result = (PixLib.Config**)Allocate(_Count * 4);
-		return result;
+		return (PixLib.Config**)Allocate(_Count * 4);
 	}
 
 	internal unsafe static StandardTypes._Aux_cont* AllocateAuxConts(uint _Count, int _Type)
 	{
-		StandardTypes._Aux_cont* result = (StandardTypes._Aux_cont*)Allocate(_Count * 4);
-		return result;
+		return (StandardTypes._Aux_cont*)Allocate(_Count * 4);
 	}
 
 	internal unsafe static StandardTypes.NativeResource* AllocateElements(uint _Count, int _Type)
 	{
-		StandardTypes.NativeResource* result = (StandardTypes.NativeResource*)Allocate(_Count * 28);
-		return result;
+		return (StandardTypes.NativeResource*)Allocate(_Count * 28);
 	}
 
 	internal unsafe static void UninitializedFill(StandardTypes.NativeResource* _First, uint _Count, StandardTypes.NativeResource* _Val, StandardTypes.ElementAllocator* _Al)
@@ -47,8 +43,7 @@ internal partial class Module1 {
 			_First = (StandardTypes.NativeResource*)((nint)_First + 28);
 			_Dest = (StandardTypes.NativeResource*)((nint)_Dest + 28);
 		}
-		StandardTypes.NativeResource* result = _Dest;
-		return result;
+		return _Dest;
 	}
 
 	internal unsafe static StandardTypes.NativeResource* ConstructString(StandardTypes.NativeResource* @this, StandardTypes.NativeResource* _Right)
@@ -63,8 +58,7 @@ internal partial class Module1 {
 	/// </summary>
 	internal unsafe static StandardTypes._Container_base_aux* GetIteratorContainer(StandardTypes._Iterator_base_aux* @this)
 	{
-		StandardTypes._Container_base_aux* result = GetAuxContainer((StandardTypes._Aux_cont*)*(int*)@this);
-		return result;
+		return GetAuxContainer((StandardTypes._Aux_cont*)*(int*)@this);
 	}
 
 	internal unsafe static void DestroyVectorStorage(StandardTypes.VectorStorage* @this)

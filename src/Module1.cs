@@ -412,7 +412,7 @@ internal partial class Module1 {
 		{
 			num = 0;
 		}
-		bool result = (nint)num != 0L;
+		bool result = num != 0;
 		return result;
 	}
 
@@ -431,7 +431,7 @@ internal partial class Module1 {
 		{
 			num = 0;
 		}
-		bool result = (nint)num != 0L;
+		bool result = num != 0;
 		return result;
 	}
 
@@ -1020,16 +1020,12 @@ internal partial class Module1 {
 	/// </summary>
 	internal unsafe static StandardTypes._Nonscalar_ptr_iterator_tag SelectNonscalarTag(StandardTypes.NativeResource** _First, StandardTypes.NativeResource** _Last)
 	{
-		StandardTypes._Nonscalar_ptr_iterator_tag result, __unnamed002 = default(StandardTypes._Nonscalar_ptr_iterator_tag);
-		result = __unnamed002;
-		return result;
+		return default(StandardTypes._Nonscalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static StandardTypes._Scalar_ptr_iterator_tag SelectScalarGroupTag(PixLib.ConfGroup*** _First, PixLib.ConfGroup*** _Last)
 	{
-		StandardTypes._Scalar_ptr_iterator_tag result, __unnamed003 = default(StandardTypes._Scalar_ptr_iterator_tag);
-		result = __unnamed003;
-		return result;
+		return default(StandardTypes._Scalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static void DestroyConfGroupRange(PixLib.ConfGroup** _First, PixLib.ConfGroup** _Last, StandardTypes.NativeHandle* _Al, StandardTypes._Scalar_ptr_iterator_tag _Tag)
@@ -1038,9 +1034,7 @@ internal partial class Module1 {
 
 	internal unsafe static StandardTypes._Scalar_ptr_iterator_tag SelectScalarConfigTag(PixLib.Config*** _First, PixLib.Config*** _Last)
 	{
-		StandardTypes._Scalar_ptr_iterator_tag result, __unnamed003 = default(StandardTypes._Scalar_ptr_iterator_tag);
-		result = __unnamed003;
-		return result;
+		return default(StandardTypes._Scalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static void DestroyConfigRange(PixLib.Config** _First, PixLib.Config** _Last, StandardTypes.NativeToken* _Al, StandardTypes._Scalar_ptr_iterator_tag _Tag)
@@ -1049,10 +1043,7 @@ internal partial class Module1 {
 
 	internal unsafe static StandardTypes.NativeResource* UncheckedBase(StandardTypes.NativeResource** _It)
 	{
-		StandardTypes.NativeResource* result;
-		StandardTypes._Unchanged_checked_iterator_base_type_tag __unnamed001 = default(StandardTypes._Unchanged_checked_iterator_base_type_tag);
-		result = UncheckedBaseTagged(_It, __unnamed001);
-		return result;
+		return UncheckedBaseTagged(_It, default(StandardTypes._Unchanged_checked_iterator_base_type_tag));
 	}
 
 	/// <summary>
@@ -1076,9 +1067,7 @@ internal partial class Module1 {
 
 	internal unsafe static StandardTypes._Swap_move_tag SelectSwapMoveTag(StandardTypes.NativeResource** _It)
 	{
-		StandardTypes._Swap_move_tag result, __unnamed = default(StandardTypes._Swap_move_tag);
-		result = __unnamed;
-		return result;
+		return default(StandardTypes._Swap_move_tag);
 	}
 
 	/// <summary>
@@ -1224,7 +1213,7 @@ internal partial class Module1 {
 			{
 				num = 1;
 			}
-			flag = (nint)num != 0L;
+			flag = num != 0;
 		}
 	}
 
@@ -1251,7 +1240,7 @@ internal partial class Module1 {
 			{
 				num = 0;
 			}
-			flag = (nint)num != 0L;
+			flag = num != 0;
 		}
 	}
 
@@ -1278,7 +1267,7 @@ internal partial class Module1 {
 			{
 				num = 0;
 			}
-			flag = (nint)num != 0L;
+			flag = num != 0;
 		}
 	}
 
@@ -1304,7 +1293,7 @@ internal partial class Module1 {
 			{
 				num = 0;
 			}
-			flag = (nint)num != 0L;
+			flag = num != 0;
 		}
 	}
 
@@ -1745,7 +1734,7 @@ internal partial class Module1 {
 		if (ModuleCookie != null)
 		{
 			System.IntPtr value = new System.IntPtr(ModuleCookie);
-			return (System.ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(value);
+			return System.Runtime.InteropServices.GCHandle.FromIntPtr(value);
 		}
 		return null;
 	}
@@ -1763,7 +1752,7 @@ internal partial class Module1 {
 		{
 			num = 1;
 		}
-		return (nint)num != 0L;
+		return num != 0;
 	}
 
 	/// <summary>
@@ -1857,7 +1846,7 @@ internal partial class Module1 {
 	internal unsafe static delegate*<void*> ResolveMethodPointer(delegate*<void*> methodToken)
 	{
 		System.ModuleHandle moduleHandle = GetThisModuleHandle();
-		System.RuntimeMethodHandle runtimeMethodHandle = moduleHandle.ResolveMethodHandle((int)(void*)methodToken);
+		System.RuntimeMethodHandle runtimeMethodHandle = moduleHandle.ResolveMethodHandle((int)methodToken);
 		System.IntPtr functionPointer = runtimeMethodHandle.GetFunctionPointer();
 		return (delegate*<void*>)functionPointer.ToPointer();
 	}
